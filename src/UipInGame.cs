@@ -78,6 +78,11 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 		AddControl(mNowTime);
 		AddControl(mSpeedNum);
 		AddControl(mKmpBg);
+		AddControl(mMapBG);
+		AddControl(mMapRender);
+		AddControl(mN2oBar);
+		AddControl(mN2oFull);
+		AddControl(mBtnPause);
 	}
 
 	protected override void DrawPage( UiRenderState renderState )
@@ -138,17 +143,33 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 	}
 	protected override void Tick(float deltaTime)
 	{
+		if (mPlayN2oAnim)
+		{
+			mPlayN2oCurTime += deltaTime;
+			mPlayN2oCollect += deltaTime;
+			while (mPlayN2oCollect >= mPlayN2ofeq)
+			{
+				mPlayN2oCollect -= mPlayN2ofeq;
+				if (mN2oFull.IsVisible())
+					mN2oFull.Hide();
+				else
+					mN2oFull.Show();
+			}
+			if (mPlayN2oCurTime >= mPlayN2oTime)
+				EndN2oBarAnim();
+		}
 		Player playerHost = G.PlayerMgr.GetHostPlayer();
 		if (playerHost != null)
 		{
 			if (G.AccPanelMgr != null && G.AccPanelMgr.IsActivity())
 			{
 				// The shown speed eases toward the real speed by deltaTime*5 each tick; at 30 fps
-				// the gap shrinks by about a sixth per frame. The int cast drops fractions, so the
-				// display can fall one short of the target.
+				// the gap shrinks by about a sixth per frame. The step is rounded toward the target,
+				// so the display settles on it.
 				float tempSpeed = (float)(mSpeedNum.GetCurValue());
-				tempSpeed = Mathf.Lerp(tempSpeed, playerHost.GetCurShowSpeed(), deltaTime * 5);
-				mSpeedNum.SetCurValue((int)tempSpeed);
+				int hostSpeed = Mathf.RoundToInt(playerHost.GetCurShowSpeed());
+				tempSpeed = Mathf.Lerp(tempSpeed, hostSpeed, deltaTime * 5);
+				mSpeedNum.SetCurValue(tempSpeed < hostSpeed ? Mathf.CeilToInt(tempSpeed) : Mathf.FloorToInt(tempSpeed));
 			}
 			if (G.MatchTimeMgr != null && G.MatchTimeMgr.IsActivity())
 				mNowTime.SetTime(playerHost.GetRaceInfo().mCurLapTime);
@@ -419,12 +440,13 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 			if (playerHost != null)
 			{
 				CraftBase playerCraft = playerHost.GetPlayerCraft();
-				// The stored prop is used only if the craft has an AI. The icon is cleared only
-				// when UseStoreProp returns true.
+				// The stored prop is used only if the craft has an AI. The icon and the id are
+				// cleared only when UseStoreProp returns true.
 				if ((playerCraft != null) && (playerCraft.GetCarAi() != null)
 					&& playerHost.UseStoreProp(mPickupItemID))
 				{
 					mItemBg.SetTexture(mNoItemPropPic);
+					mPickupItemID = 0;
 				}
 			}
 		}
