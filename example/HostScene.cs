@@ -103,7 +103,6 @@ public class HostScene
 		control.mName = name;
 		control.mRect = new Rect(x, y, width, height);
 		(control as UiBox)?.SetTexture(Blank(name));
-		(control as UiButton)?.SetTextureNormal(Blank(name));
 		return control;
 	}
 

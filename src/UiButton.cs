@@ -5,17 +5,10 @@ using UnityEngine;
 /// A control that is tapped; it shows its normal texture.
 /// </summary>
 [Serializable]
-public class UiButton : UiControl
+public class UiButton : UiBox
 {
-	public Texture mTextureNormal;
-
 	public void SetTextureNormal(Texture texture)
 	{
-		mTextureNormal = texture;
-	}
-
-	public override void Draw(UiRenderState renderState)
-	{
-		GUI.DrawTexture(mRect, mTextureNormal);
+		SetTexture(texture);
 	}
 }
