@@ -102,7 +102,7 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 		mUseItemTouch.SetTextureNormal(null);
 		// Counts are read in full on show because changes made while hidden were not received
 		// through OnChangeProperty.
-		ReFlashPropBar();
+		RefreshPropBar();
 	}
 
 	public override void OnHide()
@@ -110,7 +110,7 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 		PlayerInfoManager.Instance().UnRegisterNotify(this);
 	}
 
-	private void ReFlashPropBar()
+	private void RefreshPropBar()
 	{
 		mAccBtn.SetPropNumber(PlayerInfoManager.Instance().GetPropCount((int)EPropertyType.PropAcc));
 		mAttackBtn.SetPropNumber(PlayerInfoManager.Instance().GetPropCount((int)EPropertyType.PropAttack));
