@@ -51,7 +51,7 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 	private float mPlayN2oTime = 2;
 	private float mPlayN2oCollect = 0;
 	private float mPlayN2oCurTime = 0;
-	private float mPlayN2ofeq = 0.1f;
+	private float mPlayN2oInterval = 0.1f;
 
 	protected override void Init()
 	{
@@ -147,9 +147,9 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 		{
 			mPlayN2oCurTime += deltaTime;
 			mPlayN2oCollect += deltaTime;
-			while (mPlayN2oCollect >= mPlayN2ofeq)
+			while (mPlayN2oCollect >= mPlayN2oInterval)
 			{
-				mPlayN2oCollect -= mPlayN2ofeq;
+				mPlayN2oCollect -= mPlayN2oInterval;
 				if (mN2oFull.IsVisible())
 					mN2oFull.Hide();
 				else
