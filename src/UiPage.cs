@@ -172,7 +172,7 @@ public class UiPage : MonoBehaviour
 	public virtual void ShowPause(bool show)
 	{
 	}
-	public virtual void SetPickupProp(int mId)
+	public virtual void SetPickupProp(int id)
 	{
 	}
 	public virtual void OnCheckBoxChanged(UiCheckBox checkbox)

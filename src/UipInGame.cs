@@ -680,9 +680,9 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 			PlayerInfoManager.Instance().PopBuyProp((int)EPropertyType.PropShield);
 		}
 	}
-	public override void SetPickupProp( int mId )
+	public override void SetPickupProp( int id )
 	{
-		mPickupItemID = mId;
+		mPickupItemID = id;
         if (mPickupItemID > 0)
             mItemBg.SetTexture(mItemPropPic[mPickupItemID - 1]);
         else
