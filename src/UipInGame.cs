@@ -166,7 +166,7 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 				// The shown speed eases toward the real speed by deltaTime*5 each tick; at 30 fps
 				// the gap shrinks by about a sixth per frame. The step is rounded toward the target,
 				// so the display settles on it.
-				float tempSpeed = (float)(mSpeedNum.GetCurValue());
+				float tempSpeed = mSpeedNum.GetCurValue();
 				int hostSpeed = Mathf.RoundToInt(playerHost.GetCurShowSpeed());
 				tempSpeed = Mathf.Lerp(tempSpeed, hostSpeed, deltaTime * 5);
 				mSpeedNum.SetCurValue(tempSpeed < hostSpeed ? Mathf.CeilToInt(tempSpeed) : Mathf.FloorToInt(tempSpeed));
@@ -285,8 +285,7 @@ public class UipInGame : UiPage,IPropertyUpdate,ITutorial
 			{
 				// Loads the 64-pixel variant by adding "_64" to the path. A missing asset gives
 				// null, which is passed on as the texture.
-				Texture2D t = Resources.Load(path + "_64",typeof(Texture2D)) as Texture2D;
-				mItemBg.SetTexture(t);
+				mItemBg.SetTexture(Resources.Load(path + "_64",typeof(Texture2D)) as Texture2D);
 			}
 		}
 	}
