@@ -11,7 +11,7 @@ namespace CompilerGenerated
 /// </summary>
 [Serializable]internal sealed class ObjectHandlerAdapter
 {
-	protected ObjectHandler handler;
+	private ObjectHandler handler;
 	public ObjectHandlerAdapter (ObjectHandler from)
 	{
 		handler = from;
@@ -35,7 +35,7 @@ namespace CompilerGenerated
 {
 [Serializable]internal sealed class ScreenEffectFilterAdapter
 {
-	protected ScreenEffectFilter filter;
+	private ScreenEffectFilter filter;
 	public ScreenEffectFilterAdapter (ScreenEffectFilter from)
 	{
 		filter = from;
@@ -56,7 +56,7 @@ namespace CompilerGenerated
 {
 [Serializable]internal sealed class UiPageFilterAdapter
 {
-	protected UiPageFilter filter;
+	private UiPageFilter filter;
 	public UiPageFilterAdapter (UiPageFilter from)
 	{
 		filter = from;
@@ -75,7 +75,7 @@ namespace CompilerGenerated
 {
 [Serializable]internal sealed class AnimInfoFilterAdapter
 {
-	protected AnimInfoFilter filter;
+	private AnimInfoFilter filter;
 	public AnimInfoFilterAdapter (AnimInfoFilter from)
 	{
 		filter = from;
@@ -94,7 +94,7 @@ namespace CompilerGenerated
 {
 [Serializable]internal sealed class StringHandlerAdapter
 {
-	protected StringHandler handler;
+	private StringHandler handler;
 	public StringHandlerAdapter (StringHandler from)
 	{
 		handler = from;
